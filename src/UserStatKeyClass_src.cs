@@ -678,6 +678,54 @@ namespace PrimaryInterOp.UserStatKey {
 		[DispId(1113)]
 		public virtual  extern  void KeyUp(
 			[In] bool bSecond);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_StateChanged(
+			_DUserStatKeyEvents_StateChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_StateChanged(
+			_DUserStatKeyEvents_StateChangedEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_StatKeyUp(
+			_DUserStatKeyEvents_StatKeyUpEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_StatKeyUp(
+			_DUserStatKeyEvents_StatKeyUpEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_StatKeyDown(
+			_DUserStatKeyEvents_StatKeyDownEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_StatKeyDown(
+			_DUserStatKeyEvents_StatKeyDownEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_StatKeyClick(
+			_DUserStatKeyEvents_StatKeyClickEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_StatKeyClick(
+			_DUserStatKeyEvents_StatKeyClickEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_CheckModulProc(
+			_DUserStatKeyEvents_CheckModulProcEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_CheckModulProc(
+			_DUserStatKeyEvents_CheckModulProcEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_EnableModulProc(
+			_DUserStatKeyEvents_EnableModulProcEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_EnableModulProc(
+			_DUserStatKeyEvents_EnableModulProcEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_InitOK(
+			_DUserStatKeyEvents_InitOKEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_InitOK(
+			_DUserStatKeyEvents_InitOKEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void add_Help(
+			_DUserStatKeyEvents_HelpEventHandler handler);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual  extern  void remove_Help(
+			_DUserStatKeyEvents_HelpEventHandler handler);
  	}
 
     [ComImport]
@@ -728,4 +776,38 @@ namespace PrimaryInterOp.UserStatKey {
 		void KeyUp(
 			[In] bool bSecond);
 	}
+}
+
+namespace PrimaryInterOp.UserStatKey {
+    using System;
+    using System.Runtime.InteropServices;
+
+    [ComEventInterface(typeof(_DUserStatKeyEvents), typeof(_DUserStatKeyEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _DUserStatKeyEvents_Event
+    {
+		void add_StateChanged(_DUserStatKeyEvents_StateChangedEventHandler handler);
+		void remove_StateChanged(_DUserStatKeyEvents_StateChangedEventHandler handler);
+		void add_StatKeyUp(_DUserStatKeyEvents_StatKeyUpEventHandler handler);
+		void remove_StatKeyUp(_DUserStatKeyEvents_StatKeyUpEventHandler handler);
+		void add_StatKeyDown(_DUserStatKeyEvents_StatKeyDownEventHandler handler);
+		void remove_StatKeyDown(_DUserStatKeyEvents_StatKeyDownEventHandler handler);
+		void add_StatKeyClick(_DUserStatKeyEvents_StatKeyClickEventHandler handler);
+		void remove_StatKeyClick(_DUserStatKeyEvents_StatKeyClickEventHandler handler);
+		void add_CheckModulProc(_DUserStatKeyEvents_CheckModulProcEventHandler handler);
+		void remove_CheckModulProc(_DUserStatKeyEvents_CheckModulProcEventHandler handler);
+		void add_EnableModulProc(_DUserStatKeyEvents_EnableModulProcEventHandler handler);
+		void remove_EnableModulProc(_DUserStatKeyEvents_EnableModulProcEventHandler handler);
+		void add_InitOK(_DUserStatKeyEvents_InitOKEventHandler handler);
+		void remove_InitOK(_DUserStatKeyEvents_InitOKEventHandler handler);
+		void add_Help(_DUserStatKeyEvents_HelpEventHandler handler);
+		void remove_Help(_DUserStatKeyEvents_HelpEventHandler handler);
+    }
+
+    [ComImport]
+    [Guid("846E82A1-6D06-11CF-918D-0020AF3C12CE")]
+    [CoClass(typeof(UserStatKeyClass))]
+    public interface UserStatKey : _DUserStatKey, _DUserStatKeyEvents_Event
+    {
+    }
 }
