@@ -157,6 +157,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -208,6 +209,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -259,6 +261,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -310,6 +313,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -361,6 +365,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -412,6 +417,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -463,6 +469,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{
@@ -514,6 +521,7 @@ namespace PrimaryInterOp.UserStatKey {
 			Monitor.Enter(this);
             try
             {
+				if( m_aEventSinkHelpers == null ) { return; }
 				int len = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < len; i++)
 				{

@@ -42,6 +42,7 @@ namespace PrimaryInterOp.UserStatKey.Tests {
             _DUserStatKeyEvents_Event events = Events(control);
             List<short> first = new List<short>(), second = new List<short>();
             _DUserStatKeyEvents_StateChangedEventHandler a = first.Add, b = second.Add;
+            events.remove_StateChanged(a);
             events.add_StateChanged(a);
             events.add_StateChanged(b);
 
