@@ -555,6 +555,21 @@ namespace PrimaryInterOp.UserStatKey {
 
         public void Dispose()
         {
+			Monitor.Enter(this);
+            try
+            {
+				if( m_ConnectionPoint != null )
+				{
+					foreach( _DUserStatKeyEvents_SinkHelper sinkHelper in m_aEventSinkHelpers )
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+            }
+            finally 
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }

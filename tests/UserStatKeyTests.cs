@@ -52,6 +52,8 @@ namespace PrimaryInterOp.UserStatKey.Tests {
             control.Fire(sink => sink.StateChanged(2));
             events.add_StateChanged(b);
             control.Fire(sink => sink.StateChanged(3));
+            ((IDisposable)events).Dispose();
+            control.Fire(sink => sink.StateChanged(4));
 
             Assert.Equal(new short[] { 1 }, first);
             Assert.Equal(new short[] { 3 }, second);
