@@ -16,74 +16,74 @@ namespace PrimaryInterOp.UserStatKey {
 		public _DUserStatKeyEvents_HelpEventHandler m_HelpDelegate;
         public int m_dwCookie;
 
-        public void StateChanged(short a)
+        public void StateChanged(short nState)
         {
 			if( m_StateChangedDelegate != null ) 
 			{ 
-				m_StateChangedDelegate(a);
+				m_StateChangedDelegate(nState);
 				return;
 			}
         }
 
-        public void StatKeyUp(short a, bool b)
+        public void StatKeyUp(short nState, bool bPlus)
         {
 			if( m_StatKeyUpDelegate != null ) 
 			{ 
-				m_StatKeyUpDelegate(a, b);
+				m_StatKeyUpDelegate(nState, bPlus);
 				return;
 			}
         }
 
-        public void StatKeyDown(short a, bool b)
+        public void StatKeyDown(short nState, bool bPlus)
         {
 			if( m_StatKeyDownDelegate != null ) 
 			{ 
-				m_StatKeyDownDelegate(a, b);
+				m_StatKeyDownDelegate(nState, bPlus);
 				return;
 			}
         }
 
-        public void StatKeyClick(short a, bool b)
+        public void StatKeyClick(short nState, bool bPlus)
         {
 			if( m_StatKeyClickDelegate != null ) 
 			{ 
-				m_StatKeyClickDelegate(a, b);
+				m_StatKeyClickDelegate(nState, bPlus);
 				return;
 			}
         }
 
-        public void CheckModulProc(short a, bool b)
+        public void CheckModulProc(short nProcID, bool bCheck)
         {
 			if( m_CheckModulProcDelegate != null ) 
 			{ 
-				m_CheckModulProcDelegate(a, b);
+				m_CheckModulProcDelegate(nProcID, bCheck);
 				return;
 			}
         }
 
-        public void EnableModulProc(short a, bool b)
+        public void EnableModulProc(short nProcID, bool bEnable)
         {
 			if( m_EnableModulProcDelegate != null ) 
 			{ 
-				m_EnableModulProcDelegate(a, b);
+				m_EnableModulProcDelegate(nProcID, bEnable);
 				return;
 			}
         }
 
-        public void InitOK(bool a)
+        public void InitOK(bool bOK)
         {
 			if( m_InitOKDelegate != null ) 
 			{ 
-				m_InitOKDelegate(a);
+				m_InitOKDelegate(bOK);
 				return;
 			}
         }
 
-        public void Help(String a, String b)
+        public void Help(String strModule, String strKey)
         {
 			if( m_HelpDelegate != null ) 
 			{ 
-				m_HelpDelegate(a, b);
+				m_HelpDelegate(strModule, strKey);
 				return;
 			}
         }
