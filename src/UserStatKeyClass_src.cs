@@ -121,12 +121,8 @@ namespace PrimaryInterOp.UserStatKey {
 
         void Init()
         {
-            UCOMIConnectionPoint tmp = null;
-            Guid iid = new Guid(new byte[] {
-	                        0xa2, 0x82, 0x6e, 0x84, 0x06, 0x6d, 0xcf, 0x11, 0x91, 0x8d, 0x00, 0x20, 
-	                        0xaf, 0x3c, 0x12, 0xce});
-            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tmp);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmp;
+            Guid iid = typeof(_DUserStatKeyEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 
             m_aEventSinkHelpers = new ArrayList();
         }
